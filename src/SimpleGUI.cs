@@ -1735,6 +1735,7 @@ namespace GUI
 			this.checkGraph.Size = new System.Drawing.Size(112, 16);
 			this.checkGraph.TabIndex = 155;
 			this.checkGraph.Text = "Enable Graph";
+			this.checkGraph.CheckedChanged += new System.EventHandler(this.checkGraph_CheckedChanged);
 			// 
 			// checkGrid
 			// 
@@ -2428,7 +2429,8 @@ namespace GUI
 		#endregion
 
 		/// <summary>
-		/// Switching mode first reapplies that mode's stored settings, then clears DO.
+		/// Switching mode first reapplies that mode's stored settings, then clears DO and, while the
+		/// input is interactive, starts that mode's interactive read.
 		/// </summary>
 		private void tabMode_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -2437,6 +2439,8 @@ namespace GUI
 				CommMode = Mode.DODI;
 				DODISettingsSaveResults(CurrentDODISettings);
 				theSystem.clear(line.DO);
+				if (InInteraction == Interaction.Interactive)
+					startInteractiveDODIRead();
 			}
 			else
 			{
@@ -2445,6 +2449,8 @@ namespace GUI
 				theSystem.clear(line.DO);
 				// In USRT mode DO is held high when it starts.
 				theSystem.sendBit(line.DO, bit.Logic1);
+				if (InInteraction == Interaction.Interactive)
+					startInteractiveUSRTRead();
 			}
 			UpdateControls();
 		}
@@ -2682,7 +2688,7 @@ namespace GUI
             if (comboCables.Items.Count > 0)
             {
                 comboCables.SelectedIndex =
-                    Math.Max(selectedIndex, comboCables.Items.Count - 1);
+                    Math.Min(selectedIndex, comboCables.Items.Count - 1);
                 this.selectedIndex = comboCables.SelectedIndex;
             }
         }

@@ -1524,6 +1524,7 @@ namespace GUI
             this.text.Name = "text";
             this.text.Size = new System.Drawing.Size(705, 328);
             this.text.TabIndex = 2;
+            this.text.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_KeyPress);
             // 
             // statusStrip1
             // 
