@@ -2045,11 +2045,11 @@ namespace GUI
 					guiInteractiveSourceUSRT.MaxLength = res.dataBitNum;
 				}
 
-                // A change in parity or frame check affects only a running interactive read. A
-                // file read keeps the settings it started with until it is stopped.
+                // A change in width, parity or frame check affects only a running interactive
+                // read. A file read keeps the settings it started with until it is stopped.
                 if (InInteraction == Interaction.Interactive)
 				{
-					if (CurrentSPISettings.dataParity != res.dataParity || CurrentSPISettings.FrameCheck != res.FrameCheck)
+					if (CurrentSPISettings.dataBitNum != res.dataBitNum || CurrentSPISettings.dataParity != res.dataParity || CurrentSPISettings.FrameCheck != res.FrameCheck)
 					{
 						ReadAffected = true;
 					}
