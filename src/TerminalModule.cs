@@ -148,7 +148,8 @@ namespace GUI
 			{
 				serialPort1				=	new SerialPort(DeviceName, baudrate, paritySettings, dataBits, stopBits);
 				serialPort1.Handshake	=	Handshake.None;
-				serialPort1.DiscardNull	=	false;
+				// Mono implements neither DiscardNull nor ReceivedBytesThreshold; false is the default.
+				try { serialPort1.DiscardNull	=	false; } catch(NotImplementedException) {}
 			}
 			catch(Exception)
 			{
@@ -459,6 +460,10 @@ namespace GUI
 				{
 					serialPort1.ReceivedBytesThreshold	=	readLatency;
 				}
+				catch(NotImplementedException)
+				{
+					// Not on Mono: the typed value is kept.
+				}
 				catch(Exception)
 				{
 					MessageBox.Show("Error when setting read latency.", "Error");
@@ -492,7 +497,7 @@ namespace GUI
 					this.checkWriteTimeout.Checked	=	false;
 				}
 
-				readLatency				=	serialPort1.ReceivedBytesThreshold;
+				try { readLatency		=	serialPort1.ReceivedBytesThreshold; } catch(NotImplementedException) {}
 				this.textReadLatency.Text	=	readLatency.ToString();
 
 			}
