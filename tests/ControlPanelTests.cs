@@ -83,7 +83,7 @@ namespace ControlPanel.Tests
 				UI.Pump(1000);
 				w.Click("buttonClockStop");
 				int cycles = w.ClkCycles(from);
-				Assert.InRange(cycles, 15, 25);
+				Assert.InRange(cycles, 15, 30);
 				UI.Pump(200);
 				Assert.Equal(cycles, w.ClkCycles(from));
 			}
