@@ -46,7 +46,7 @@ namespace ControlPanel.Tests
 				foreach (Form f in open)
 					if (f != form)
 					{
-						messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
+						messages.Add(UI.Get<string>(f, "msgbox_text"));
 						f.Close();
 					}
 			};

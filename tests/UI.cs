@@ -152,7 +152,7 @@ namespace ControlPanel.Tests
 
 		public void Dispose()
 		{
-			if (Gui.theGraph != null && Get<object>("activeCable") != null)
+			if (Get<object>("activeCable") != null)
 				Click("buttonOpen");
 			Gui.Dispose();
 		}
