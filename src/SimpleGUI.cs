@@ -2135,6 +2135,7 @@ namespace GUI
 			specs = theSystem.getSpecifications();
 			// Adds the domains to the combo, whose index then serves as the domain index in specs
 			// and in setFreq.
+			comboFreqMode.Items.Clear();
 			foreach (FreqDomain d in specs.domains)
 			{
 				comboFreqMode.Items.Add(d);

@@ -29,6 +29,14 @@ namespace ControlPanel.Tests
 				w.Click("buttonOpen");
 				Assert.True(w.Get<Control>("groupCLK").Enabled);
 				Assert.False(w.Get<Control>("buttonPowerOn").Enabled);
+
+				// The second Open lists the cable's domains once; "high" at 2000 Hz keeps it open.
+				ComboBox mode = w.Get<ComboBox>("comboFreqMode");
+				Assert.Equal(2, mode.Items.Count);
+				mode.SelectedIndex = 1;
+				w.Get<TextBox>("textFreq").Text = "2000";
+				Assert.Equal("", UI.Answer(() => w.Click("buttonSet")));
+				Assert.True(w.Get<Control>("groupCLK").Enabled);
 			}
 		}
 
