@@ -621,7 +621,7 @@ namespace GUI
 			catch(Exception)
 			{
 				MessageBox.Show("Error reading from device.", "Error");	
-				AfterError();
+				Disconnect();
 			}
 		}
 
@@ -674,7 +674,7 @@ namespace GUI
 			catch(Exception)
 			{
 				MessageBox.Show("Error reading from device.", "Error");	
-				AfterError();
+				Disconnect();
 			}
 		}
 
@@ -737,7 +737,7 @@ namespace GUI
 			catch(Exception)
 			{
 				MessageBox.Show("Error sending file \"" + textFileSendName.Text + "\"!", "Error!");
-				AfterError();
+				Disconnect();
 				return;
 			}
 
@@ -832,7 +832,8 @@ namespace GUI
 			groupIO.Enabled				=	true;
 			groupReceiveFile.Enabled	=	false;
 			groupSendFile.Enabled		=	false;
-			if(FileSendThread != null)
+			// A send that failed ends on its own; aborting it here would cut this method short.
+			if(FileSendThread != null && FileSendThread != Thread.CurrentThread)
 			{
 				FileSendThread.Abort();
 			}

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -172,6 +174,65 @@ namespace ControlPanel.Tests
 			Assert.Equal("first\r\nsecond\r\n", Far(15));
 			Assert.Empty(messages);
 			UI.Click(terminal, "buttonDisconnect");
+		}
+
+		[Fact]
+		public void ConnectAgainAfterASendError()
+		{
+			Start();
+			Connect();
+			UI.Get<TextBox>(terminal, "textFileSendName").Text = Path.Combine(dir, "missing.txt");
+			UI.Click(terminal, "buttonSend");
+			UI.Pump(300);
+			Assert.StartsWith("Error sending file", Assert.Single(messages));
+			Assert.Equal("Disconnected", Status("devConn"));
+			messages.Clear();
+			Connect();
+			Type("hi\r");
+			Assert.Equal("hi\r\n", Far(4));
+		}
+
+		/// <summary>
+		/// The far end writes data; once it waits at the port, calls the handler the terminal
+		/// attached to the port's DataReceived on a thread of its own, as the port would (Mono on
+		/// Linux never raises it). Mono keeps it in Component.Events under data_received.
+		/// </summary>
+		void Receive(string data)
+		{
+			using (FileStream stream = new FileStream(ttyB, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+				stream.Write(Encoding.ASCII.GetBytes(data), 0, data.Length);
+			SerialPort port = UI.Get<SerialPort>(terminal, "serialPort1");
+			for (int i = 0; i < 100 && port.BytesToRead < data.Length; i++)
+				UI.Pump(20);
+			object key = UI.Get<object>(port, "data_received");
+			EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(port, null);
+			SerialDataReceivedEventHandler handler = (SerialDataReceivedEventHandler)events[key];
+			Assert.NotNull(handler);
+			Thread thread = new Thread(() => handler(port, null));
+			thread.Start();
+			while (thread.IsAlive)
+				UI.Pump(20);
+		}
+
+		[Fact]
+		public void ReceiveIntoTheTextBoxAndIntoAFile()
+		{
+			string file = Path.Combine(dir, "received.txt");
+			Start();
+			Connect();
+			TextBox text = UI.Get<TextBox>(terminal, "text");
+			Receive("first\r\nsecond\r\n");
+			Assert.Equal("first\r\nsecond\r\n", text.Text);
+			UI.Pump(300);
+			Assert.Equal("15", Status("bytesReceived"));
+
+			UI.Get<TextBox>(terminal, "textFileReceiveName").Text = file;
+			UI.Click(terminal, "buttonReceive");
+			Receive("third\r\n");
+			UI.Click(terminal, "buttonStopReceive");
+			Assert.Equal("third\r\n", File.ReadAllText(file));
+			Assert.Equal("first\r\nsecond\r\n", text.Text);
+			Assert.Empty(messages);
 		}
 
 		[Fact]
