@@ -1987,12 +1987,13 @@ namespace GUI
 		{
 			MessageBox.Show(ex.Message+"\r\n\r\n"+ " Unplug and reconnect the cable, and try launching Logsys Development Panel again.", "Error!");
 			CloseCable();
+			this.buttonOpen.Text = "Open";
 		}
 
 		
 		/// <summary>
-		/// Applies USRT settings. It works like DODISettingsSaveResults, but here both edge lines
-		/// are taken from the TX edge and the interactive read may be restarted.
+		/// Applies USRT settings. It works like DODISettingsSaveResults, but here the interactive
+		/// read may be restarted.
 		/// </summary>
 		private void SPISettingsSaveResults(SPISettingsResults res)
 		{
@@ -2007,9 +2008,9 @@ namespace GUI
 				{
 					newDOOnlyConfig.lines[i] = CurrSyncConfig.lines[i];
 				}
-				// Lines 1 and 4 both get the TX edge from the settings.
+				// Line 1 gets the TX edge and line 4 the RX edge, its opposite.
 				newDOOnlyConfig.lines[1] = res.DOedge;
-				newDOOnlyConfig.lines[4] = res.DOedge;
+				newDOOnlyConfig.lines[4] = res.DIedge;
 				// Falls back to config 0 when no exact match exists.
 				int nextsyncconfignum = 0;
 				for (int i=0; i<specs.domains[comboFreqMode.SelectedIndex].configs.Length; i++)
@@ -2657,8 +2658,10 @@ namespace GUI
 		}
 		public void disableGraph()
 		{
-			// Saves the user's choice so enableGraph can restore it.
-			GraphWasEnabled = checkGraph.Checked;
+			// Saves the user's choice so enableGraph can restore it, unless an earlier high
+			// frequency has already turned the graph off.
+			if (checkGraph.Enabled)
+				GraphWasEnabled = checkGraph.Checked;
 			checkGraph.Checked = false;
 			checkGraph.Enabled = false;
 			theGraph.disable();
@@ -2666,6 +2669,9 @@ namespace GUI
 
 		private void checkGraph_CheckedChanged(object sender, System.EventArgs e)
 		{
+			// There is no graph until a cable is opened.
+			if (theGraph == null)
+				return;
 			if (checkGraph.Checked)
 				theGraph.enable();
 			else
@@ -2791,6 +2797,8 @@ namespace GUI
                 // Cleared first so that a second call, from an error during shutdown or from
                 // closing, does nothing.
                 activeCable = null;
+                // Only a cable whose serial lines were available started a serial session.
+                if(theSerialInterface != null)
                 StopSerial();
                 if(theJTAGInterface != null)
                 theJTAGInterface.ShutDown();

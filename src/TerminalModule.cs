@@ -31,6 +31,10 @@ namespace GUI
 		/// </summary>
 		private ulong sent;
 		private ulong received;
+		/// <summary>
+		/// Typing and a file send both count sent bytes.
+		/// </summary>
+		private readonly object sentLock = new object();
 
 		/// <summary>
 		/// Thread for sending files
@@ -148,6 +152,10 @@ namespace GUI
 			{
 				serialPort1				=	new SerialPort(DeviceName, baudrate, paritySettings, dataBits, stopBits);
 				serialPort1.Handshake	=	Handshake.None;
+				// One char a byte, so that received bytes above 127 keep their value.
+				serialPort1.Encoding	=	System.Text.Encoding.GetEncoding(28591);
+				// Disposed with the control, as the designer's port is.
+				components.Add(serialPort1);
 				// Mono implements neither DiscardNull nor ReceivedBytesThreshold; false is the default.
 				try { serialPort1.DiscardNull	=	false; } catch(NotImplementedException) {}
 			}
@@ -535,6 +543,14 @@ namespace GUI
 
 		private void Disconnect()
 		{
+			// Errors are met on the port's event thread and on the send thread; the controls are
+			// changed and the port is closed on the UI thread.
+			if(InvokeRequired)
+			{
+				BeginInvoke(new MethodInvoker(Disconnect));
+				return;
+			}
+
 			// Handlers are removed and a running send is aborted before the port is closed.
 			AfterError();
 
@@ -555,8 +571,9 @@ namespace GUI
 			if (textbox.InvokeRequired)
 			{
 				AppendTextCallback d = new AppendTextCallback(AppendText);
-				// Invoke blocks the calling thread until the UI thread has appended the text.
-				textbox.Invoke(d, new object[]{textbox, text});
+				// BeginInvoke does not wait for the UI thread, so closing the port there cannot
+				// wait on a receive handler that waits on the UI thread.
+				textbox.BeginInvoke(d, new object[]{textbox, text});
 			}
 			else
 			{
@@ -615,7 +632,7 @@ namespace GUI
 				}
 
 				// The DataReceived event fires off the UI thread, so the text box is updated
-				// through the Invoke path in AppendText.
+				// through AppendText, which hands the text to the UI thread.
 				AppendText(text, s);
 			}
 			catch(Exception)
@@ -687,18 +704,18 @@ namespace GUI
 				if(perR)
 				{
 					this.serialPort1.Write(new char[]{'\r'}, 0, 1);
-					sent++;
+					lock(sentLock) sent++;
 				}
 				if(perN)
 				{
 					this.serialPort1.Write(new char[]{'\n'}, 0, 1);
-					sent++;
+					lock(sentLock) sent++;
 				}
 			}
 			else
 			{
 				this.serialPort1.Write(new char[]{c}, 0, 1);
-				sent++;
+				lock(sentLock) sent++;
 			}
 		}
 
@@ -714,16 +731,18 @@ namespace GUI
 						newLine	+=	'\r';
 					if(perN)
 						newLine +=	'\n';
-					serialPort1.NewLine	=	newLine;
+					// The port refuses an empty NewLine, so with no newline chosen it is left as it is.
+					if(newLine.Length > 0)
+						serialPort1.NewLine	=	newLine;
 
 					// ReadLine strips the file's own line endings, and the chosen newLine replaces
 					// them.
 					while((line = sr.ReadLine())!=null)
 					{
-						serialPort1.WriteLine(line);
+						serialPort1.Write(line + newLine);
 						// Each line counts its characters plus the terminator. For example, "abc"
 						// with "\r\n" adds 5.
-						sent	+=	(uint)(line.Length+newLine.Length);
+						lock(sentLock) sent	+=	(uint)(line.Length+newLine.Length);
 					}
 				}
 			}

@@ -274,13 +274,14 @@ namespace CableInterface.Serial
 
 		/// <summary>
 		/// Toggles CLK. On the DO edge DO takes the bit, if one is given; on the DI edge the
-		/// newest sample is marked as the one DI is read from.
+		/// sample taken at the edge, before DO changes, is marked as the one DI is read from.
 		/// </summary>
 		private void clockEdge(bit? data)
 		{
 			edge e = levels[(int)line.CLK] == bit.Logic0 ? edge.Rising : edge.Falling;
 			setLevel(line.CLK, e == edge.Rising ? bit.Logic1 : bit.Logic0);
 			record();
+			int atEdge = samples.Count - 1;
 			edge[] cfg = specs.domains[domain].configs[syncConfig].lines;
 			if (data.HasValue && cfg[1] == e && levels[(int)line.DO] != data.Value)
 			{
@@ -289,9 +290,9 @@ namespace CableInterface.Serial
 			}
 			if (cfg[4] == e)
 			{
-				Sample s = samples[samples.Count - 1];
+				Sample s = samples[atEdge];
 				s.strobe = true;
-				samples[samples.Count - 1] = s;
+				samples[atEdge] = s;
 			}
 		}
 

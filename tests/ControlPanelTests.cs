@@ -62,6 +62,8 @@ namespace ControlPanel.Tests
 			{
 				ComboBox combo = w.Get<ComboBox>("comboCables");
 				Assert.Equal(0, combo.SelectedIndex);
+				// No cable is open yet: the graph box can still be switched.
+				w.Get<CheckBox>("checkGraph").Checked = false;
 				((IControlPanel)w.Gui).RefreshList(new[] { w.Cables[1] });
 				Assert.Equal(0, combo.SelectedIndex);
 			}

@@ -172,6 +172,13 @@ namespace ControlPanel.Tests
 			UI.Get<TextBox>(terminal, "textFileSendName").Text = file;
 			UI.Click(terminal, "buttonSend");
 			Assert.Equal("first\r\nsecond\r\n", Far(15));
+
+			// With no newline chosen the lines go out joined.
+			UI.Get<CheckBox>(terminal, "checkSendR").Checked = false;
+			UI.Get<CheckBox>(terminal, "checkSendN").Checked = false;
+			UI.Click(terminal, "buttonDataSet");
+			UI.Click(terminal, "buttonSend");
+			Assert.Equal("first\r\nsecond\r\nfirstsecond", Far(26));
 			Assert.Empty(messages);
 			UI.Click(terminal, "buttonDisconnect");
 		}
@@ -190,6 +197,11 @@ namespace ControlPanel.Tests
 			Connect();
 			Type("hi\r");
 			Assert.Equal("hi\r\n", Far(4));
+
+			// Closing the window while connected closes the port.
+			SerialPort port = UI.Get<SerialPort>(terminal, "serialPort1");
+			form.Close();
+			Assert.False(port.IsOpen);
 		}
 
 		/// <summary>
@@ -200,7 +212,7 @@ namespace ControlPanel.Tests
 		void Receive(string data)
 		{
 			using (FileStream stream = new FileStream(ttyB, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
-				stream.Write(Encoding.ASCII.GetBytes(data), 0, data.Length);
+				stream.Write(Latin1.GetBytes(data), 0, data.Length);
 			SerialPort port = UI.Get<SerialPort>(terminal, "serialPort1");
 			for (int i = 0; i < 100 && port.BytesToRead < data.Length; i++)
 				UI.Pump(20);
@@ -212,7 +224,10 @@ namespace ControlPanel.Tests
 			thread.Start();
 			while (thread.IsAlive)
 				UI.Pump(20);
+			UI.Pump(60);
 		}
+
+		static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
 		[Fact]
 		public void ReceiveIntoTheTextBoxAndIntoAFile()
@@ -228,9 +243,9 @@ namespace ControlPanel.Tests
 
 			UI.Get<TextBox>(terminal, "textFileReceiveName").Text = file;
 			UI.Click(terminal, "buttonReceive");
-			Receive("third\r\n");
+			Receive("th\u00efrd\r\n");
 			UI.Click(terminal, "buttonStopReceive");
-			Assert.Equal("third\r\n", File.ReadAllText(file));
+			Assert.Equal(Latin1.GetBytes("th\u00efrd\r\n"), File.ReadAllBytes(file));
 			Assert.Equal("first\r\nsecond\r\n", text.Text);
 			Assert.Empty(messages);
 		}
