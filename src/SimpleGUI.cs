@@ -145,7 +145,7 @@ namespace GUI
 		private System.Windows.Forms.Label label17;
 
 		private Serial.Serial theSystem;
-		private int abc;
+		private int overlayTestStep;
         /// <summary>
         /// List of the cables that are currently connected to the system.
         /// </summary>
@@ -1586,7 +1586,7 @@ namespace GUI
 			this.radioSPIRising.Size = new System.Drawing.Size(16, 24);
 			this.radioSPIRising.TabIndex = 4;
 			this.radioSPIRising.TabStop = true;
-			this.radioSPIRising.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.radioSPIRising.CheckedChanged += new System.EventHandler(this.radioSPIRising_CheckedChanged);
 			// 
 			// radioSPIFalling
 			// 
@@ -1595,7 +1595,7 @@ namespace GUI
 			this.radioSPIFalling.Name = "radioSPIFalling";
 			this.radioSPIFalling.Size = new System.Drawing.Size(16, 24);
 			this.radioSPIFalling.TabIndex = 3;
-			this.radioSPIFalling.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.radioSPIFalling.CheckedChanged += new System.EventHandler(this.radioSPIFalling_CheckedChanged);
 			// 
 			// groupBox11
 			// 
@@ -1620,7 +1620,7 @@ namespace GUI
 			this.radioSPIMSB.TabIndex = 4;
 			this.radioSPIMSB.TabStop = true;
 			this.radioSPIMSB.Text = "MSB";
-			this.radioSPIMSB.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+			this.radioSPIMSB.CheckedChanged += new System.EventHandler(this.radioSPIMSB_CheckedChanged);
 			// 
 			// radioSPILSB
 			// 
@@ -1631,7 +1631,7 @@ namespace GUI
 			this.radioSPILSB.Size = new System.Drawing.Size(48, 24);
 			this.radioSPILSB.TabIndex = 3;
 			this.radioSPILSB.Text = "LSB";
-			this.radioSPILSB.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+			this.radioSPILSB.CheckedChanged += new System.EventHandler(this.radioSPILSB_CheckedChanged);
 			// 
 			// groupBox12
 			// 
@@ -1881,9 +1881,9 @@ namespace GUI
 			this.Name = "SimpleGUI";
 			this.Text = "Logsys Control Panel";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SimpleGUI_FormClosed);
-			this.Resize += new System.EventHandler(this.NewGUI_Resize);
-			this.Activated += new System.EventHandler(this.NewGUI_Activated);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NewGUI_FormClosing);
+			this.Resize += new System.EventHandler(this.SimpleGUI_Resize);
+			this.Activated += new System.EventHandler(this.SimpleGUI_Activated);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SimpleGUI_FormClosing);
 			this.groupCharacterOut.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.numericTXNum)).EndInit();
 			this.groupRST.ResumeLayout(false);
@@ -2375,20 +2375,20 @@ namespace GUI
 		}	
 		private void button3_Click(object sender, System.EventArgs e)
 		{
-			abc++;
-			if (abc == 1)
+			overlayTestStep++;
+			if (overlayTestStep == 1)
 			{
 				pictureTabModeDisablerDODI.BringToFront();
 				pictureTabOutputDisablerInteractive.BringToFront();
 				pictureTabInputDisablerInteractive.BringToFront();
 			}
-			if (abc == 2)
+			if (overlayTestStep == 2)
 			{
 				pictureTabModeDisablerUSRT.BringToFront();
 				pictureTabOutputDisablerFromFile.BringToFront();
 				pictureTabInputDisablerToFile.BringToFront();
 			}
-			if (abc == 3)
+			if (overlayTestStep == 3)
 			{
 				pictureTabModeDisablerDODI.SendToBack();
 				pictureTabOutputDisablerInteractive.SendToBack();
@@ -2396,7 +2396,7 @@ namespace GUI
 				pictureTabModeDisablerUSRT.SendToBack();
 				pictureTabOutputDisablerFromFile.SendToBack();
 				pictureTabInputDisablerToFile.SendToBack();
-				abc = 0;
+				overlayTestStep = 0;
 			}
 		}
 
@@ -2633,16 +2633,16 @@ namespace GUI
 			UpdateControls();
 		}
 
-		private void NewGUI_Resize(object sender, System.EventArgs e)
+		private void SimpleGUI_Resize(object sender, System.EventArgs e)
 		{
 		}
 
-		private void NewGUI_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void SimpleGUI_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			CloseCable();
 		}
 
-		private void NewGUI_Activated(object sender, System.EventArgs e)
+		private void SimpleGUI_Activated(object sender, System.EventArgs e)
 		{
 		}
 		
@@ -2945,22 +2945,22 @@ namespace GUI
 			UpdateDODI();
 		}
 
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+		private void radioSPIRising_CheckedChanged(object sender, System.EventArgs e)
 		{
 			UpdateSPI();
 		}
 
-		private void radioButton2_CheckedChanged(object sender, System.EventArgs e)
+		private void radioSPIFalling_CheckedChanged(object sender, System.EventArgs e)
 		{
 			UpdateSPI();
 		}
 
-		private void radioButton3_CheckedChanged(object sender, System.EventArgs e)
+		private void radioSPIMSB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			UpdateSPI();
 		}
 
-		private void radioButton4_CheckedChanged(object sender, System.EventArgs e)
+		private void radioSPILSB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			UpdateSPI();
 		}
