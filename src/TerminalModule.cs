@@ -17,8 +17,8 @@ namespace GUI
 		private Parity paritySettings;
 		private int dataBits;
 		private StopBits stopBits;
-		private bool perR;
-		private bool perN;
+		private bool sendR;
+		private bool sendN;
 		private int readTimeout;
 		private int writeTimeout;
 		private int readLatency;
@@ -115,8 +115,8 @@ namespace GUI
 		/// <summary>
 		/// Receive handlers
 		/// </summary>
-		private SerialDataReceivedEventHandler rd;
-		private SerialDataReceivedEventHandler rdfile;
+		private SerialDataReceivedEventHandler displayHandler;
+		private SerialDataReceivedEventHandler fileHandler;
 
 		/// <summary>
 		/// Output file stream
@@ -141,8 +141,8 @@ namespace GUI
 			bytesSent.Text				= sent.ToString();
 			bytesReceived.Text			= received.ToString();
 
-			rd							= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
-			rdfile						= new SerialDataReceivedEventHandler(serialPort1_DataReceived_File);
+			displayHandler				= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
+			fileHandler					= new SerialDataReceivedEventHandler(serialPort1_DataReceived_File);
 		
 			// Fills the fields used by the constructor below. If parsing fails, they keep their
 			// zero defaults, the constructor throws, and the control is disabled.
@@ -335,8 +335,8 @@ namespace GUI
 
 			// The newline flags change only when data settings are evaluated, not when a checkbox
 			// is clicked.
-			perN			=	this.checkSendN.Checked;
-			perR			=	this.checkSendR.Checked;
+			sendN			=	this.checkSendN.Checked;
+			sendR			=	this.checkSendR.Checked;
 
 			return true;
 		}
@@ -519,7 +519,7 @@ namespace GUI
 				serialPort1.Open();
 				// The handler is attached only after Open succeeds, so a failed open leaves no
 				// subscription.
-				serialPort1.DataReceived		+= rd;
+				serialPort1.DataReceived		+= displayHandler;
 			}
 			catch(Exception)
 			{
@@ -608,7 +608,7 @@ namespace GUI
 				received+=(ulong)s.Length;
 
 				// Replace all \r, \n, or \r\n
-				if(!perN || !perR)
+				if(!sendN || !sendR)
 				{
 					char[] chars	=	new char[s.Length];
 					s.CopyTo(0, chars, 0, s.Length);
@@ -616,11 +616,11 @@ namespace GUI
 					
 					foreach(char c in chars)
 					{
-						if(perR && c=='\r')
+						if(sendR && c=='\r')
 						{
 							s	+=	"\r\n";
 						}
-						else if(perN && c=='\n')
+						else if(sendN && c=='\n')
 						{
 							s	+=	"\r\n";
 						}
@@ -655,17 +655,17 @@ namespace GUI
 
 
 				// Replace all \r, \n, or \r\n
-				if(!perN || !perR)
+				if(!sendN || !sendR)
 				{
 					s				=	"";
 					
 					foreach(char c in chars)
 					{
-						if(perR && c=='\r')
+						if(sendR && c=='\r')
 						{
 							s	+=	"\r\n";
 						}
-						else if(perN && c=='\n')
+						else if(sendN && c=='\n')
 						{
 							s	+=	"\r\n";
 						}
@@ -701,12 +701,12 @@ namespace GUI
 			// flags. sent grows by one for each char written.
 			if(c=='\r')
 			{
-				if(perR)
+				if(sendR)
 				{
 					this.serialPort1.Write(new char[]{'\r'}, 0, 1);
 					lock(sentLock) sent++;
 				}
-				if(perN)
+				if(sendN)
 				{
 					this.serialPort1.Write(new char[]{'\n'}, 0, 1);
 					lock(sentLock) sent++;
@@ -727,9 +727,9 @@ namespace GUI
 				{
 					string line;
 					string newLine	= "";
-					if(perR)
+					if(sendR)
 						newLine	+=	'\r';
-					if(perN)
+					if(sendN)
 						newLine +=	'\n';
 					// The port refuses an empty NewLine, so with no newline chosen it is left as it is.
 					if(newLine.Length > 0)
@@ -793,8 +793,8 @@ namespace GUI
 			// The file is opened before the handlers are swapped, so a failed open leaves the
 			// display handler attached. While receiving to a file, nothing is appended to the text
 			// box.
-			serialPort1.DataReceived		-=	rd;
-			serialPort1.DataReceived		+=	rdfile;
+			serialPort1.DataReceived		-=	displayHandler;
+			serialPort1.DataReceived		+=	fileHandler;
 
 			buttonStopReceive.BringToFront();
 		}
@@ -807,12 +807,12 @@ namespace GUI
 		private void StopReceive()
 		{
 			// Stop receiving and close the output file stream
-			serialPort1.DataReceived		-=	rdfile;
+			serialPort1.DataReceived		-=	fileHandler;
 			// fsout stays null until the first successful ReceiveFile.
 			if(fsout!=null)
 				fsout.Close();
 
-			serialPort1.DataReceived		+=	rd;
+			serialPort1.DataReceived		+=	displayHandler;
 			buttonStopReceive.SendToBack();
 		}
 
@@ -858,8 +858,8 @@ namespace GUI
 			}
 			// Removing a delegate that is not subscribed has no effect, so both handlers can be
 			// removed whatever mode was active.
-			serialPort1.DataReceived	-=	rdfile;
-			serialPort1.DataReceived	-=	rd;
+			serialPort1.DataReceived	-=	fileHandler;
+			serialPort1.DataReceived	-=	displayHandler;
 
 			if(fsout!=null)
 				fsout.Close();
