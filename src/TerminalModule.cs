@@ -197,7 +197,7 @@ namespace GUI
 					return false;
 				}
 			else
-				ReadTimeout					=	-1;
+				ReadTimeout					=	SerialPort.InfiniteTimeout;
 
 			// Check write timeout
 			int	WriteTimeout;
@@ -212,7 +212,7 @@ namespace GUI
 					return false;
 				}
 			else
-				WriteTimeout				=	-1;
+				WriteTimeout				=	SerialPort.InfiniteTimeout;
 		
 			// Check read buffer
 			int ReadBuffer;
@@ -483,8 +483,8 @@ namespace GUI
 				this.textWriteBuffer.Text=	writeBuffer.ToString();
 				readTimeout				=	serialPort1.ReadTimeout;
 
-				// -1 means an infinite timeout and is shown as an unchecked box.
-				if(readTimeout!=-1)
+				// An infinite timeout is shown as an unchecked box.
+				if(readTimeout!=SerialPort.InfiniteTimeout)
 				{
 					this.checkReadTimeout.Checked=	true;
 					this.textReadTimeout.Text	=	readTimeout.ToString();
@@ -495,7 +495,7 @@ namespace GUI
 				}
 
 				writeTimeout			=	serialPort1.WriteTimeout;
-				if(writeTimeout!=-1)
+				if(writeTimeout!=SerialPort.InfiniteTimeout)
 				{
 					this.checkWriteTimeout.Checked	=	true;
 					this.textWriteTimeout.Text	=	writeTimeout.ToString();
